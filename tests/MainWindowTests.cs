@@ -42,7 +42,7 @@ namespace XamDataGridResizing.Tests
             Assert.Contains(Grid.Element(Interactivity + "Interaction.Behaviors").Elements(), b => b.Name == behaviors + "XamDataGridBehavior");
 
             var setters = Window.Element(Presentation + "Window.Resources").Elements(Presentation + "Style")
-                .Where(s => s.Attribute("TargetType").Value.Split(':') is var type && s.GetNamespaceOfPrefix(type[0]) + type[1] == DataPresenter + "LabelPresenter")
+                .Where(s => (string)s.Attribute("TargetType") == s.GetPrefixOfNamespace(DataPresenter) + ":LabelPresenter")
                 .Elements(Presentation + "EventSetter");
             Assert.Contains(setters, s => (string)s.Attribute("Event") == "SizeChanged" && (string)s.Attribute("Handler") == "MyHandler");
         }
