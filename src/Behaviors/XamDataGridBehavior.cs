@@ -23,6 +23,7 @@ namespace XamDataGridResizing.Behaviors
             var listLabelPresenter = TreeHelper.FindChildren<LabelPresenter>(AssociatedObject, true);
             foreach (var labelPresenter in listLabelPresenter)
             {
+                labelPresenter.SizeChanged -= labelPresenter_SizeChanged;
                 labelPresenter.SizeChanged += labelPresenter_SizeChanged;
             }
         }
@@ -34,6 +35,7 @@ namespace XamDataGridResizing.Behaviors
         protected override void OnDetaching()
         {
             base.OnDetaching();
+            AssociatedObject.Loaded -= AssociatedObject_Loaded;
             // The search runs again at detach time, so presenters that no longer exist in the tree
             // keep their handler.
             var listLabelPresenter = TreeHelper.FindChildren<LabelPresenter>(AssociatedObject, true);
