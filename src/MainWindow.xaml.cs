@@ -1,12 +1,4 @@
 using System.Windows;
-using System.CodeDom.Compiler;
-using System.Windows.Controls;
-using System.Windows.Controls.Primitives;
-using System.Windows.Ink;
-using System.Windows.Markup;
-using System.Windows.Media.TextFormatting;
-using System.Windows.Media.Animation;
-using System.Windows.Automation;
 using XamDataGridResizing.ViewModels;
 
 namespace XamDataGridResizing
