@@ -13,7 +13,9 @@ namespace XamDataGridResizing.ViewModels
 
         public Employees()
         {
-            var tempEmployeeList = new ObservableCollection<Employee>()
+            // The collection is filled before it is assigned, so the property never exposes a
+            // partly built list.
+            EmployeeList = new ObservableCollection<Employee>()
             {
                 new Employee
                 {
@@ -51,9 +53,6 @@ namespace XamDataGridResizing.ViewModels
                     Salary = 5000
                 }
             };
-            // The collection is filled before it is assigned, so the property never exposes a
-            // partly built list.
-            EmployeeList = tempEmployeeList;
         }
 
         /// <summary>
